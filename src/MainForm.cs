@@ -131,6 +131,11 @@ namespace MC_Server_Manager
         private void checkedListBox1_ItemCheck(object sender, ItemCheckEventArgs e)
         {
             (properties_bools.Items[e.Index] as BoolItem).PropertyValue = e.NewValue == CheckState.Checked;
+            changed = true;
+        }
+        private void properties_ValueChanged(object sender, EventArgs e)
+        {
+            changed = true;
         }
         #endregion
 
@@ -381,6 +386,7 @@ namespace MC_Server_Manager
                     ip = new IntegerProperty(p, name, min, max);
                 }
                 flowLayoutPanel1.Controls.Add(ip);
+                ip.ValueChanged += new EventHandler(this.properties_ValueChanged);
                 properties.Add(p, ip);
             }
             foreach (XmlNode d in doc.GetElementsByTagName("items"))
@@ -400,6 +406,7 @@ namespace MC_Server_Manager
                 }
                 ItemProperty ip = new ItemProperty(p, name, items.ToArray(), eligibleToBeForceEqual);
                 flowLayoutPanel1.Controls.Add(ip);
+                ip.ValueChanged += new EventHandler(this.properties_ValueChanged);
                 properties.Add(p, ip);
             }
             foreach (XmlNode d in doc.GetElementsByTagName("items-integer"))
@@ -414,6 +421,7 @@ namespace MC_Server_Manager
                 }
                 ItemIntegerProperty ip = new ItemIntegerProperty(p, name, items.ToArray(), eligibleToBeForceEqual);
                 flowLayoutPanel1.Controls.Add(ip);
+                ip.ValueChanged += new EventHandler(this.properties_ValueChanged);
                 properties.Add(p, ip);
             }
             foreach (XmlNode d in doc.GetElementsByTagName("string"))
@@ -422,13 +430,17 @@ namespace MC_Server_Manager
                 string name = d.Attributes[1].Value;
                 StringProperty sp = new StringProperty(p, name);
                 flowLayoutPanel1.Controls.Add(sp);
+                sp.ValueChanged += new EventHandler(this.properties_ValueChanged);
                 properties.Add(p, sp);
             }
 
             // The checked list is created once and reused. Reload clears its items rather than
-            // replacing it, so the ItemCheck wiring made elsewhere is kept.
+            // replacing it, so the ItemCheck wiring made here is kept.
             if (properties_bools == null)
+            {
                 properties_bools = new CheckedListBox();
+                properties_bools.ItemCheck += new ItemCheckEventHandler(this.checkedListBox1_ItemCheck);
+            }
 
             flowLayoutPanel1.Controls.Add(properties_bools);
             foreach (XmlNode d in doc.GetElementsByTagName("bool"))
@@ -566,6 +578,9 @@ namespace MC_Server_Manager
                 }
             }
 
+            // Filling the editors above raised their change events; only the user's edits from
+            // here on count.
+            changed = false;
             LoadLists();
         }
         #endregion
@@ -582,6 +597,10 @@ namespace MC_Server_Manager
             properties.Clear();
             flowLayoutPanel1.Controls.Clear();
             properties_bools.Items.Clear();
+            clvBannedIPs.Items.Clear();
+            clvBannedPlayers.Items.Clear();
+            clvOPs.Items.Clear();
+            clvWhiteList.Items.Clear();
 
             // The layout must load before the properties, because SetPropertyValue looks keys up
             // in the editors the layout creates.
