@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace MC_Server_Manager
@@ -35,23 +34,6 @@ namespace MC_Server_Manager
         }
 
         #region Designer
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private Container components = null;
-
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Windows Form Designer generated code
 
         /// <summary>

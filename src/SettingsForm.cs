@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace MC_Server_Manager
@@ -16,23 +15,6 @@ namespace MC_Server_Manager
         #endregion
 
         #region Designer
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private Container components = null;
-
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Windows Form Designer generated code
 
         /// <summary>
