@@ -186,10 +186,9 @@ namespace MC_Server_Manager
                 li.Items.Add((sender as TextBox).Text);
                 (sender as TextBox).Clear();
                 // SuppressKeyPress stops the Return key from reaching the single-line box.
-                // listChanged is set for any key, not only when an entry is added.
                 e.SuppressKeyPress = true;
+                listChanged = true;
             }
-            listChanged = true;
         }
         private void btnAddLists_Click(object sender, EventArgs e)
         {
@@ -255,6 +254,14 @@ namespace MC_Server_Manager
             form.textBox1.Text = Settings.ServerPath;
             if (form.ShowDialog(this) == DialogResult.OK)
             {
+                // As at start, a folder counts as a server folder only if it holds
+                // server.properties; otherwise the current folder stays.
+                if (!File.Exists(form.textBox1.Text + "\\server.properties"))
+                {
+                    MessageBox.Show(this, "\"server.properties\" file is missing.", "Missing File", MessageBoxButtons.OK);
+                    form.Dispose();
+                    return;
+                }
                 // Answering No discards unsaved edits, because Reload rebuilds everything from the
                 // new path.
                 if (MessageBox.Show("Do you want to save before changing server path?", "Save Changes", MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -565,11 +572,14 @@ namespace MC_Server_Manager
                     properties_unimplement.RemoveAt(i);
                     continue;
                 }
-                // Each setting line must contain "=". A line without one makes the [1] index
-                // throw. Only the text between the first and second "=" is taken as the value.
+                // A line without "=", such as a blank line, is no setting and stays with the
+                // unknown lines. The value is everything after the first "=".
+                if (!line.Contains("="))
+                    continue;
                 var prop = line.Split('=')[0];
-                var value = line.Split('=')[1];
-                if (GetPropertyExists(prop))
+                var value = line.Substring(prop.Length + 1);
+                // A todo entry has no editor, so its line also stays and is written back as read.
+                if (GetPropertyExists(prop) && !(properties.ContainsKey(prop) && properties[prop] == null))
                 {
                     SetPropertyValue(prop, value);
                     // Lines whose key the layout knows are removed. Whatever remains in
@@ -594,6 +604,10 @@ namespace MC_Server_Manager
             banned_ip.Clear();
             banned_players.Clear();
             comments.Clear();
+            // The old editors are disposed; the checked list is kept and only taken off the panel.
+            foreach (IProperty item in properties.Values)
+                if (item != null)
+                    (item as Control).Dispose();
             properties.Clear();
             flowLayoutPanel1.Controls.Clear();
             properties_bools.Items.Clear();
@@ -648,7 +662,9 @@ namespace MC_Server_Manager
             // then the unknown lines. The original line order of settings is not kept.
             foreach (var item in properties.Values)
             {
-                lines.Add(item.Deserialize());
+                // todo entries are null; their lines are among the unknown ones.
+                if (item != null)
+                    lines.Add(item.Deserialize());
             }
             foreach (BoolItem item in properties_bools.Items)
             {

@@ -24,12 +24,12 @@ namespace MC_Server_Manager
             Application.DoEvents();
 
             Classes.Settings.LoadINI();
-            // An empty saved path also fails this check, so the first run always lands in the
-            // folder prompt.
-            if (!Directory.Exists(Classes.Settings.ServerPath))
+            // A saved folder without server.properties, or an empty saved path, fails this check,
+            // so the first run always lands in the folder prompt.
+            if (!File.Exists(Classes.Settings.ServerPath + "\\server.properties"))
             {
                 bool exit = false;
-                MessageBox.Show("\"" + Classes.Settings.ServerPath + "\"\ndoesn't exist. You need to select a new server path.", "Missing Server Path", MessageBoxButtons.OK);
+                MessageBox.Show("\"" + Classes.Settings.ServerPath + "\\server.properties\"\ndoesn't exist. You need to select a new server path.", "Missing Server Path", MessageBoxButtons.OK);
                 SettingsForm settings;
                 do
                 {
@@ -50,6 +50,7 @@ namespace MC_Server_Manager
                         Classes.Settings.ServerPath = settings.textBox1.Text;
                         goto Done;
                     }
+                    settings.Dispose();
 
                 } while (MessageBox.Show("\"server.properties\" file is missing. Select new server path?", "Missing File", MessageBoxButtons.YesNo) == DialogResult.Yes);
                 // Reached only when the user answers No to choosing another folder, which also

@@ -22,7 +22,7 @@ namespace MC_Server_Manager.Tests
             using (MainForm form = ServerFolder.Open(path))
             {
                 ServerFolder.Find<TabControl>(form, "tabControl1").SelectedTab = ServerFolder.Find<TabPage>(form, "tpBannedIPs");
-                ServerFolder.AnswerBanForm(d =>
+                ServerFolder.AnswerDialog(f => f is BanForm, d =>
                 {
                     ServerFolder.Find<TextBox>(d, "txtVictim").Text = "198.51.100.9";
                     ServerFolder.Find<TextBox>(d, "txtBanDate").Text = "2026-12-01 10:00:00";
@@ -43,10 +43,10 @@ namespace MC_Server_Manager.Tests
         [Fact]
         public void BanDialogGivesNoRowOnCancelOrAnEmptyVictim()
         {
-            ServerFolder.AnswerBanForm(d => ServerFolder.Find<Button>(d, "btnCancel").PerformClick());
+            ServerFolder.AnswerDialog(f => f is BanForm, d => ServerFolder.Find<Button>(d, "btnCancel").PerformClick());
             Assert.Null(BanForm.ShowDialog(null, BanTypes.PLAYER_NAME).Item);
 
-            ServerFolder.AnswerBanForm(d => ServerFolder.Find<Button>(d, "btnOK").PerformClick());
+            ServerFolder.AnswerDialog(f => f is BanForm, d => ServerFolder.Find<Button>(d, "btnOK").PerformClick());
             Assert.Null(BanForm.ShowDialog(null, BanTypes.PLAYER_NAME).Item);
         }
 
@@ -108,10 +108,24 @@ namespace MC_Server_Manager.Tests
         [Fact]
         public void AnotherServerFolderShowsOnlyItsOwnLists()
         {
+            string first = ServerFolder.Copy();
             string second = ServerFolder.Copy();
             File.WriteAllText(Path.Combine(second, "ops.txt"), "Alex");
-            using (MainForm form = ServerFolder.Open(ServerFolder.Copy()))
+            using (MainForm form = ServerFolder.Open(first))
             {
+                // A folder without server.properties is refused and the open one stays.
+                File.Delete(Path.Combine(second, "server.properties"));
+                ServerFolder.AnswerDialog(f => f is SettingsForm, d =>
+                {
+                    ((SettingsForm)d).textBox1.Text = second;
+                    ServerFolder.Find<Button>(d, "btnOK").PerformClick();
+                });
+                ServerFolder.AnswerDialog(f => !(f is MainForm || f is SettingsForm), d => d.Close());
+                ((MenuItem)ServerFolder.Private(form, "settingsMenuItem")).PerformClick();
+                Assert.Equal(first, Settings.ServerPath);
+                Assert.Equal(new[] { "Notch" }, Rows(ServerFolder.Find<ListView>(form, "clvOPs")));
+
+                File.Copy(Path.Combine(first, "server.properties"), Path.Combine(second, "server.properties"));
                 Settings.ServerPath = second;
                 ServerFolder.Private(form, "Reload");
                 Assert.Equal(new[] { "Alex" }, Rows(ServerFolder.Find<ListView>(form, "clvOPs")));

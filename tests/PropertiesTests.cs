@@ -66,15 +66,26 @@ namespace MC_Server_Manager.Tests
         public void SettingTheLayoutDoesNotKnowIsKeptUnderTheHeader()
         {
             string path = ServerFolder.Copy();
-            File.AppendAllText(Path.Combine(path, "server.properties"), "hardcore=false\n");
+            File.AppendAllText(Path.Combine(path, "server.properties"), "hardcore=false\n\nlevel-type=DEFAULT\n");
+            // A layout entry still to do has no editor: its line is kept as it was.
+            string layout = Path.Combine(Application.StartupPath, "MC Server Manager", "Properties.xml");
+            string given = File.ReadAllText(layout);
+            File.WriteAllText(layout, given.Replace("</properties>", "<todo key=\"level-type\"/></properties>"));
             Settings.DontNotify = true;
-            using (MainForm form = ServerFolder.Open(path))
-                ServerFolder.Find<Button>(form, "btnSave").PerformClick();
-            Settings.DontNotify = false;
+            try
+            {
+                using (MainForm form = ServerFolder.Open(path))
+                    ServerFolder.Find<Button>(form, "btnSave").PerformClick();
+            }
+            finally
+            {
+                Settings.DontNotify = false;
+                File.WriteAllText(layout, given);
+            }
 
             string[] after = File.ReadAllLines(Path.Combine(path, "server.properties"));
-            Assert.StartsWith("#These properties was not registered by MC Server Manager", after[after.Length - 2]);
-            Assert.Equal("hardcore=false", after[after.Length - 1]);
+            Assert.StartsWith("#These properties was not registered by MC Server Manager", after[after.Length - 4]);
+            Assert.Equal(new[] { "hardcore=false", "", "level-type=DEFAULT" }, after.Skip(after.Length - 3));
             Assert.StartsWith("#Minecraft server properties", after[0]);
         }
 

@@ -53,15 +53,15 @@ namespace MC_Server_Manager.Tests
         }
 
         /// <summary>
-        /// Once the next BanForm is open, hands it to answer on the UI thread.
+        /// Once the next dialog that matches is open, hands it to answer on the UI thread.
         /// </summary>
-        public static void AnswerBanForm(Action<Form> answer)
+        public static void AnswerDialog(Func<Form, bool> which, Action<Form> answer)
         {
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += delegate
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is BanForm && f.Visible);
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => which(f) && f.Visible);
                 if (dialog == null)
                     return;
                 timer.Dispose();
