@@ -119,7 +119,7 @@ namespace MC_Server_Manager
                     // the non-client border. For example, ItemHeight 13 × 10 items = 130, and a
                     // 4-pixel border gives a height of 134.
                     int lines = (c as CheckedListBox).ItemHeight * (c as CheckedListBox).Items.Count;
-                    (c as CheckedListBox).Height = lines + (c as CheckedListBox).Height - (c as CheckedListBox).ClientSize.Height;
+                    c.Height = lines + c.Height - c.ClientSize.Height;
                 }
                 else
                     c.Width = flowLayoutPanel1.ClientSize.Width - 6;
@@ -351,8 +351,7 @@ namespace MC_Server_Manager
                 string p = properties_unimplement[i];
                 if (p.Split('=')[0] == property)
                 {
-                    string value = properties_unimplement[i].Split('=')[1];
-                    return value;
+                    return p.Split('=')[1];
                 }
             }
             return string.Empty;
@@ -702,8 +701,7 @@ namespace MC_Server_Manager
             {
                 if (properties[name] == null)
                     return;
-                IProperty prop = properties[name];
-                prop.SetProperty(value);
+                properties[name].SetProperty(value);
                 return;
             }
             for (int i = 0; i < properties_bools.Items.Count; i++)
