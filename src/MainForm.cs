@@ -624,34 +624,34 @@ namespace MC_Server_Manager
         #region Savers
         private void SaveLists()
         {
-            string ips_defaults = "";
-            string player_defaults = "";
-            string ops_defaults = "";
-            string whitelist_defaults = "";
+            string ips_text = "";
+            string players_text = "";
+            string ops_text = "";
+            string whitelist_text = "";
 
             // Each ban file starts with a two-line "#" header and a blank line. The loader skips
             // all three when the file is read back.
-            ips_defaults = string.Format("# Updated {0} {1} by Minecraft {2}", DateTime.Today.ToShortDateString(), DateTime.Now.ToShortTimeString(), _CurrentMCVersion) + Environment.NewLine
+            ips_text = string.Format("# Updated {0} {1} by Minecraft {2}", DateTime.Today.ToShortDateString(), DateTime.Now.ToShortTimeString(), _CurrentMCVersion) + Environment.NewLine
                 + "# victim ip | ban date | banned by | banned until | reason" + Environment.NewLine;
             foreach (ListViewItem li in clvBannedIPs.Items)
-                ips_defaults += Environment.NewLine + string.Format("{0}|{1}|{2}|{3}|{4}", li.Text, li.SubItems[1].Text, li.SubItems[2].Text, li.SubItems[3].Text, li.SubItems[4].Text);
+                ips_text += Environment.NewLine + string.Format("{0}|{1}|{2}|{3}|{4}", li.Text, li.SubItems[1].Text, li.SubItems[2].Text, li.SubItems[3].Text, li.SubItems[4].Text);
 
-            player_defaults = string.Format("# Updated {0} {1} by Minecraft {2}", DateTime.Today.ToShortDateString(), DateTime.Now.ToShortTimeString(), _CurrentMCVersion) + Environment.NewLine
+            players_text = string.Format("# Updated {0} {1} by Minecraft {2}", DateTime.Today.ToShortDateString(), DateTime.Now.ToShortTimeString(), _CurrentMCVersion) + Environment.NewLine
                 + "# victim ip | ban date | banned by | banned until | reason" + Environment.NewLine;
             foreach (ListViewItem li in clvBannedPlayers.Items)
-                player_defaults += Environment.NewLine + string.Format("{0}|{1}|{2}|{3}|{4}", li.Text, li.SubItems[1].Text, li.SubItems[2].Text, li.SubItems[3].Text, li.SubItems[4].Text);
+                players_text += Environment.NewLine + string.Format("{0}|{1}|{2}|{3}|{4}", li.Text, li.SubItems[1].Text, li.SubItems[2].Text, li.SubItems[3].Text, li.SubItems[4].Text);
 
             // ops and the white-list are joined with newlines and have no trailing newline. An
             // empty list writes an empty file.
             foreach (ListViewItem li in clvOPs.Items)
-                ops_defaults += ((ops_defaults == "") ? "" : Environment.NewLine) + li.Text;
+                ops_text += ((ops_text == "") ? "" : Environment.NewLine) + li.Text;
             foreach (ListViewItem li in clvWhiteList.Items)
-                whitelist_defaults += ((whitelist_defaults == "") ? "" : Environment.NewLine) + li.Text;
+                whitelist_text += ((whitelist_text == "") ? "" : Environment.NewLine) + li.Text;
 
-            File.WriteAllText(Settings.ServerPath + @"\banned-ips.txt", ips_defaults);
-            File.WriteAllText(Settings.ServerPath + @"\banned-players.txt", player_defaults);
-            File.WriteAllText(Settings.ServerPath + @"\ops.txt", ops_defaults);
-            File.WriteAllText(Settings.ServerPath + @"\white-list.txt", whitelist_defaults);
+            File.WriteAllText(Settings.ServerPath + @"\banned-ips.txt", ips_text);
+            File.WriteAllText(Settings.ServerPath + @"\banned-players.txt", players_text);
+            File.WriteAllText(Settings.ServerPath + @"\ops.txt", ops_text);
+            File.WriteAllText(Settings.ServerPath + @"\white-list.txt", whitelist_text);
         }
         private void SaveProperties()
         {
