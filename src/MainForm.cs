@@ -325,8 +325,10 @@ namespace MC_Server_Manager
         {
             // Bool settings live only in the checked list, not in the dictionary, so both places
             // are searched.
+            // A todo entry has no editor, so it counts as unknown and its line is written back as
+            // read.
             if (properties.ContainsKey(name))
-                return true;
+                return properties[name] != null;
             for (int i = 0; i < properties_bools.Items.Count; i++)
             {
                 BoolItem bi = (BoolItem)properties_bools.Items[i];
@@ -577,8 +579,7 @@ namespace MC_Server_Manager
                     continue;
                 var prop = line.Split('=')[0];
                 var value = line.Substring(prop.Length + 1);
-                // A todo entry has no editor, so its line also stays and is written back as read.
-                if (GetPropertyExists(prop) && !(properties.ContainsKey(prop) && properties[prop] == null))
+                if (GetPropertyExists(prop))
                 {
                     SetPropertyValue(prop, value);
                     // Lines whose key the layout knows are removed. Whatever remains in
